@@ -84,7 +84,12 @@ namespace PT100.Tests
         /// </summary>
         public static T Get<T>(object screen, string name)
         {
-            return (T)screen.GetType().GetField(name, Members).GetValue(screen);
+            Type Declaring = screen.GetType();
+            while (Declaring.GetField(name, Members) == null)
+            {
+                Declaring = Declaring.BaseType;
+            }
+            return (T)Declaring.GetField(name, Members).GetValue(screen);
         }
 
         public static void Click(object screen, string button)
