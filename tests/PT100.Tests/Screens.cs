@@ -110,6 +110,7 @@ namespace PT100.Tests
         /// </summary>
         public static string UseNewDatabase(string seedSql = "")
         {
+            System.IO.File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.ini"));
             string File = Path.Combine(NewFolder(), "test.mdb");
             Sqlite(File, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")) + seedSql);
             ErrorObj objErr = new ErrorObj();
@@ -117,6 +118,41 @@ namespace PT100.Tests
             Assert.Equal("", objErr.Message);
             DatabaseConnection.UnloadDB(false);
             return File;
+        }
+
+        /// <summary>
+        /// Makes a device folder for the device stand-in and points it there: its parameters, then
+        /// each table's name and rows ("\r\n" after each row, the header is added).
+        /// </summary>
+        public static string UseNewDevice(string serialNumber, string commKey, params string[] tablesAndRows)
+        {
+            string Device = NewFolder();
+            System.IO.File.WriteAllText(Path.Combine(Device, "parameters"), "SerialNumber=" + serialNumber + "\nCommKey=" + commKey + "\nCurrPatrolName=Night round\n");
+            for (int i = 0; i < tablesAndRows.Length; i += 2)
+            {
+                System.IO.File.WriteAllText(Path.Combine(Device, tablesAndRows[i]), DeviceHeaders[tablesAndRows[i]] + "\r\n" + tablesAndRows[i + 1]);
+            }
+            Environment.SetEnvironmentVariable("PLCOMMPRO_DEVICE", Device);
+            return Device;
+        }
+
+        public static readonly Dictionary<string, string> DeviceHeaders = new Dictionary<string, string>
+        {
+            { "user", "PIN,Group,PIN2,Password,Card,Privilege,Valid,Name" },
+            { "template", "Size,PIN,FingerID,Valid,Template" },
+            { "routelog", "LogId,PIN,TagId,PatrolId,Time,Reserved1,Reserved2,Reserved3,Direction,VerifyMode" },
+            { "transaction", "PIN,Time,Event" },
+            { "routetag", "TagId,Name" },
+            { "event", "Time,Event" },
+        };
+
+        /// <summary>
+        /// Connects the Device Operations screen with the communication password given.
+        /// </summary>
+        public static void Connect(Form screen, string commKey)
+        {
+            Get<TextBox>(screen, "TexUSBCon").Text = "protocol=USB,passwd=" + commKey;
+            Click(screen, "btnConnect");
         }
 
         /// <summary>
