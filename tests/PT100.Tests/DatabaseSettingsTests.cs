@@ -163,5 +163,35 @@ namespace PT100.Tests
             Assert.Equal(new[] { "First floor" }, Locations.ToArray());
             Assert.Equal("", objErr.Message);
         }
+    
+        [Theory]
+        [InlineData("MS SQL Server")]
+        [InlineData("Oracle")]
+        public void TheScreensReachTheSavedServerDatabase(string type)
+        {
+            ErrorObj objErr = new ErrorObj();
+            File.Delete(SettingsFile);
+            if (type == "Oracle")
+            {
+                SettingsManagement.SaveOracleDBSettings(type, "localhost", "pt100", "pt100", "5432", "pt100_oracle", ref objErr);
+            }
+            else
+            {
+                SettingsManagement.SaveSqlDBSettings(type, "localhost", "pt100_sqlserver", "Sql Server Authentication", "pt100", "pt100", ref objErr);
+            }
+            DatabaseConnection.UnloadDB(false);
+            string Serial = "SN-" + Guid.NewGuid().ToString("N");
+            var Messages = Screens.Start(new[] { "device" }, screen =>
+            {
+                Screens.Get<TextBox>(screen, "txt_SerialNo").Text = Serial;
+                Screens.Click(screen, "btn_Save");
+            });
+            Assert.Equal(new[] { "Device Added Successfully" }, Messages);
+            int DeviceId = 0;
+            DeviceManagement.GetDeviceIdBySerialNumber(Serial, ref DeviceId, ref objErr);
+            Assert.NotEqual(0, DeviceId);
+            Assert.Equal("", objErr.Message);
+            DatabaseConnection.UnloadDB(false);
+        }
     }
 }
