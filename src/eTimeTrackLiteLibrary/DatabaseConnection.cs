@@ -35,39 +35,28 @@ namespace eTimeTrackLiteLibrary
 
         /// <summary>
         /// Opens the Access file given on the screen; "" when that works, else the provider's
-        /// message.
+        /// message. TestSqlDB and TestOracleDB do the same with their values.
         /// </summary>
         public static string TestDB(string Provider, string FilePath, bool IsPasswordProtected, string Password)
         {
-            try
-            {
-                OpenAccess(Provider, FilePath, IsPasswordProtected, Password).Close();
-                return "";
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
+            return Test(() => OpenAccess(Provider, FilePath, IsPasswordProtected, Password));
         }
 
         public static string TestSqlDB(string Provider, string DBServer, string DBName, string AuthType, string DBUserName, string Password)
         {
-            try
-            {
-                OpenSql(Provider, DBServer, DBName, AuthType, DBUserName, Password).Close();
-                return "";
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
+            return Test(() => OpenSql(Provider, DBServer, DBName, AuthType, DBUserName, Password));
         }
 
         public static string TestOracleDB(string Host, string DBUserName, string Password, string DBPort, string Service)
         {
+            return Test(() => OpenOracle(Host, DBUserName, Password, DBPort, Service));
+        }
+
+        private static string Test(Func<DbConnection> OpenConnection)
+        {
             try
             {
-                OpenOracle(Host, DBUserName, Password, DBPort, Service).Close();
+                OpenConnection().Close();
                 return "";
             }
             catch (Exception ex)

@@ -113,6 +113,14 @@ static int table_of(const char *name)
     return -1;
 }
 
+/* The index of the table a call on handle h names, or the error to answer. */
+static int table_for(void *h, const char *table)
+{
+    if (!device_of(h))
+        return ERR_HANDLE;
+    return table_of(table) < 0 ? ERR_TABLE : table_of(table);
+}
+
 static char *table_text(const char *dir, int t, char *path, size_t n)
 {
     snprintf(path, n, "%s/%s", dir, tables[t][0]);
@@ -229,11 +237,9 @@ int SetDeviceParam(void *h, const char *items)
 int GetDeviceData(void *h, char *buffer, int size, const char *table, const char *fields, const char *filter, const char *options)
 {
     const char *dir = device_of(h);
-    int t = table_of(table);
-    if (!dir)
-        return ERR_HANDLE;
+    int t = table_for(h, table);
     if (t < 0)
-        return ERR_TABLE;
+        return t;
     char path[4096];
     char *text = table_text(dir, t, path, sizeof path);
     int rows = -1;
@@ -253,11 +259,9 @@ int GetDeviceData(void *h, char *buffer, int size, const char *table, const char
 int SetDeviceData(void *h, const char *table, const char *data, const char *options)
 {
     const char *dir = device_of(h);
-    int t = table_of(table);
-    if (!dir)
-        return ERR_HANDLE;
+    int t = table_for(h, table);
     if (t < 0)
-        return ERR_TABLE;
+        return t;
     const char *header = tables[t][1];
     char path[4096], column[64], key[64], value[65536], existing[4096];
     char *row = calloc(strlen(data) + 256, 1);
@@ -298,11 +302,9 @@ int SetDeviceData(void *h, const char *table, const char *data, const char *opti
 int DeleteDeviceData(void *h, const char *table, const char *data, const char *options)
 {
     const char *dir = device_of(h);
-    int t = table_of(table);
-    if (!dir)
-        return ERR_HANDLE;
+    int t = table_for(h, table);
     if (t < 0)
-        return ERR_TABLE;
+        return t;
     char path[4096], text[512];
     snprintf(path, sizeof path, "%s/%s", dir, tables[t][0]);
     snprintf(text, sizeof text, "%s\r\n", tables[t][1]);
