@@ -171,11 +171,15 @@ namespace eTimeTrackLiteLibrary
             }
         }
 
-        internal static object GetValue(string Sql, params object[] NamesAndValues)
+        /// <summary>
+        /// The number the query answers, 0 when it answers none.
+        /// </summary>
+        internal static int GetNumber(string Sql, params object[] NamesAndValues)
         {
             using (DbCommand Command = CreateCommand(Sql, NamesAndValues))
             {
-                return Command.ExecuteScalar();
+                object Value = Command.ExecuteScalar();
+                return Value == null || Value == DBNull.Value ? 0 : Convert.ToInt32(Value);
             }
         }
 
@@ -204,8 +208,7 @@ namespace eTimeTrackLiteLibrary
         /// </summary>
         internal static int NextId(string Table, string Column)
         {
-            object MaxId = GetValue("SELECT MAX(" + Column + ") FROM " + Table);
-            return MaxId == DBNull.Value || MaxId == null ? 1 : Convert.ToInt32(MaxId) + 1;
+            return GetNumber("SELECT MAX(" + Column + ") FROM " + Table) + 1;
         }
     }
 }

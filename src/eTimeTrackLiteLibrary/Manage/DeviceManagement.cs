@@ -110,8 +110,7 @@ namespace eTimeTrackLiteLibrary.Manage
         {
             try
             {
-                object Id = DatabaseConnection.GetValue("SELECT MIN(DeviceId) FROM Devices WHERE SerialNumber = @SerialNumber", "SerialNumber", SerialNumber);
-                DeviceId = Id == DBNull.Value || Id == null ? 0 : Convert.ToInt32(Id);
+                DeviceId = DatabaseConnection.GetNumber("SELECT MIN(DeviceId) FROM Devices WHERE SerialNumber = @SerialNumber", "SerialNumber", SerialNumber);
             }
             catch (Exception ex)
             {
