@@ -173,11 +173,11 @@ namespace PT100.Tests
             File.Delete(SettingsFile);
             if (type == "Oracle")
             {
-                SettingsManagement.SaveOracleDBSettings(type, "localhost", "pt100", "pt100", "5432", "pt100_oracle", ref objErr);
+                SettingsManagement.SaveOracleDBSettings(type, "localhost", "pt100", "pt100", "5432", "pt100_test_oracle", ref objErr);
             }
             else
             {
-                SettingsManagement.SaveSqlDBSettings(type, "localhost", "pt100_sqlserver", "Sql Server Authentication", "pt100", "pt100", ref objErr);
+                SettingsManagement.SaveSqlDBSettings(type, "localhost", "pt100_test_sqlserver", "Sql Server Authentication", "pt100", "pt100", ref objErr);
             }
             DatabaseConnection.UnloadDB(false);
             string Serial = "SN-" + Guid.NewGuid().ToString("N");

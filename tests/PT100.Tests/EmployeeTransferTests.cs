@@ -191,7 +191,7 @@ namespace PT100.Tests
         public void DownloadUserInfoMatchesOrAddsEmployeesOnce()
         {
             string Database = Screens.UseNewDatabase(Employees);
-            Screens.UseNewDevice("SN1", "", "user", "1,0,E101,,777,0,1,Asha R\r\n5,0,E005,,0,0,1,Dana Cruz\r\n");
+            Screens.UseNewDevice("SN1", "", "user", "1,0,E101,,777,0,1,Asha R\r\n5,0,E005,99,0,0,1,Dana Cruz\r\n");
             var Messages = Screens.Start(new[] { "operations", "SN1" }, screen =>
             {
                 Screens.Connect(screen, "");
@@ -200,11 +200,12 @@ namespace PT100.Tests
                 Screens.Click(screen, "btnDownloadUserInfo");
                 Assert.True(Screens.Get<Button>(screen, "btnDownloadTemplate").Enabled);
                 Assert.Equal("E002,E003,E005,E101", Column(screen, "EmployeeCode"));
+                Assert.Equal("No,No,Yes,Yes", Column(screen, "Password"));
             });
             Assert.Equal(new[] { "Connection success", "Users info downloaded successfully", "Users info downloaded successfully" }, Messages);
             Assert.Equal("1|E101|Asha Rao|777\n2|E002|Bilal Khan|\n3|E003|Chen Li|\n4|E005|Dana Cruz|0",
                 Screens.Sqlite(Database, "SELECT EmployeeId, EmployeeCode, EmployeeName, EmployeeRFIDNumber FROM Employees ORDER BY EmployeeId;"));
-            Assert.Equal("5|0|Working|1", Screens.Sqlite(Database, "SELECT EmployeeCodeInDevice, EmployeeDeviceGroup, Status, CreatedBy FROM Employees WHERE EmployeeId = 4;"));
+            Assert.Equal("5|0|99|Working|1", Screens.Sqlite(Database, "SELECT EmployeeCodeInDevice, EmployeeDeviceGroup, EmployeeDevicePassword, Status, CreatedBy FROM Employees WHERE EmployeeId = 4;"));
         }
 
         [Fact]

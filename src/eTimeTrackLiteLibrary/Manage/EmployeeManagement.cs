@@ -90,8 +90,8 @@ namespace eTimeTrackLiteLibrary.Manage
         }
 
         /// <summary>
-        /// Finds the employee whose device code is CodeOnDevice, or adds one with that code and
-        /// EmployeeName, created by UserId; its id and device group come back.
+        /// Finds the employee whose device code is CodeOnDevice, or adds one with that code,
+        /// EmployeeName and DevicePassword, created by UserId; its id and device group come back.
         /// </summary>
         public static void getEmployeeIdbyDeviceCode(string EmployeeName, int UserId, ref int EmployeeId, string CodeOnDevice, ref ErrorObj objErr, ref string DevicePassword, ref int GroupId)
         {
@@ -103,10 +103,10 @@ namespace eTimeTrackLiteLibrary.Manage
             try
             {
                 int NewEmployeeId = DatabaseConnection.NextId("Employees", "EmployeeId");
-                DatabaseConnection.Execute("INSERT INTO Employees (EmployeeId, EmployeeCode, EmployeeName, EmployeeCodeInDevice, EmployeeDeviceGroup, Status, CreatedBy) "
-                    + "VALUES (@EmployeeId, @EmployeeCode, @EmployeeName, @EmployeeCodeInDevice, @EmployeeDeviceGroup, @Status, @CreatedBy)",
+                DatabaseConnection.Execute("INSERT INTO Employees (EmployeeId, EmployeeCode, EmployeeName, EmployeeCodeInDevice, EmployeeDeviceGroup, EmployeeDevicePassword, Status, CreatedBy) "
+                    + "VALUES (@EmployeeId, @EmployeeCode, @EmployeeName, @EmployeeCodeInDevice, @EmployeeDeviceGroup, @EmployeeDevicePassword, @Status, @CreatedBy)",
                     "EmployeeId", NewEmployeeId, "EmployeeCode", CodeOnDevice, "EmployeeName", EmployeeName, "EmployeeCodeInDevice", CodeOnDevice,
-                    "EmployeeDeviceGroup", 0, "Status", "Working", "CreatedBy", UserId);
+                    "EmployeeDeviceGroup", 0, "EmployeeDevicePassword", DevicePassword, "Status", "Working", "CreatedBy", UserId);
                 EmployeeId = NewEmployeeId;
                 GroupId = 0;
             }
