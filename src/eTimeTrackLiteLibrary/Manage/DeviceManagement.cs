@@ -87,20 +87,7 @@ namespace eTimeTrackLiteLibrary.Manage
         /// </summary>
         public static void GetLocationlist(ArrayList Locations, ref ErrorObj objErr)
         {
-            try
-            {
-                foreach (DataRow Row in DatabaseConnection.GetTable("SELECT DISTINCT DeviceLocation FROM Devices ORDER BY DeviceLocation").Rows)
-                {
-                    if (!string.IsNullOrEmpty(Row[0].ToString()))
-                    {
-                        Locations.Add(Row[0].ToString());
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                objErr.Message = ex.Message;
-            }
+            RecordListManagement.AddValuesInUse(Locations, "Devices", "DeviceLocation", ref objErr);
         }
 
         /// <summary>

@@ -10,33 +10,12 @@ namespace eTimeTrackLiteLibrary.Manage
     {
         public static void GetEmployeementTypeFromEmployee(ArrayList EmployementTypes, ref ErrorObj objErr)
         {
-            AddValuesInUse(EmployementTypes, "EmployementType", ref objErr);
+            RecordListManagement.AddValuesInUse(EmployementTypes, "Employees", "EmployementType", ref objErr);
         }
 
         public static void GetDesignationFromEmployee(ArrayList Designations, ref ErrorObj objErr)
         {
-            AddValuesInUse(Designations, "Designation", ref objErr);
-        }
-
-        /// <summary>
-        /// Adds each value that an employee has in the column, once.
-        /// </summary>
-        private static void AddValuesInUse(ArrayList Values, string Column, ref ErrorObj objErr)
-        {
-            try
-            {
-                foreach (DataRow Row in DatabaseConnection.GetTable("SELECT DISTINCT " + Column + " FROM Employees ORDER BY " + Column).Rows)
-                {
-                    if (!string.IsNullOrEmpty(Row[0].ToString()))
-                    {
-                        Values.Add(Row[0].ToString());
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                objErr.Message = ex.Message;
-            }
+            RecordListManagement.AddValuesInUse(Designations, "Employees", "Designation", ref objErr);
         }
 
         /// <summary>

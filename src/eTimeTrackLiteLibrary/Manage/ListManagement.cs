@@ -98,5 +98,26 @@ namespace eTimeTrackLiteLibrary.Manage
                 Records.Add(Record);
             }
         }
+
+        /// <summary>
+        /// Adds each value that a row of the table has in the column, once.
+        /// </summary>
+        internal static void AddValuesInUse(ArrayList Values, string Table, string Column, ref ErrorObj objErr)
+        {
+            try
+            {
+                foreach (DataRow Row in DatabaseConnection.GetTable("SELECT DISTINCT " + Column + " FROM " + Table + " ORDER BY " + Column).Rows)
+                {
+                    if (!string.IsNullOrEmpty(Row[0].ToString()))
+                    {
+                        Values.Add(Row[0].ToString());
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                objErr.Message = ex.Message;
+            }
+        }
     }
 }
