@@ -189,7 +189,7 @@ namespace PT100
 			} else {
 				Ce_Device.IpAddress = "";
 				Ce_Device.BaudRate = "";
-				Ce_Device.ComPort = drp_ComPort.SelectedText;
+				Ce_Device.ComPort = drp_ComPort.Text;
 			}
 			if (rbtn_Attendance.Checked) {
 				Ce_Device.DeviceType = "Attendance";

@@ -34,7 +34,7 @@ namespace PT100
 
         string FilterExpression = "";
         eTimeTrackLiteLibrary.Data.Common.ErrorObj objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-        string AscDssc = " Asc";
+        string AscDssc = " ASC";
         int TotalSelectedUsers = 0;
         Double ProgressBarIncrementValue = 0;
         Double ProgressBarValue = 0;
@@ -581,12 +581,10 @@ namespace PT100
 
         private void dgEmployeeBiometricDetails_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Only the EmployeeCode header sorts. The grid is reloaded with the current order, and
-            // then the order is flipped for the next click. The comparison is case-sensitive, so
-            // the initial " Asc" becomes " ASC" on the first click.
+            // Only the EmployeeCode header sorts. The order is flipped, and the grid is reloaded
+            // in it.
             if (dgEmployeeBiometricDetails.Columns[e.ColumnIndex].Name == "EmployeeCode")
             {
-                PopulateDatagrid();
                 if (AscDssc == " ASC")
                 {
                     AscDssc = " DESC";
@@ -595,6 +593,7 @@ namespace PT100
                 {
                     AscDssc = " ASC";
                 }
+                PopulateDatagrid();
             }
         }
 
@@ -681,9 +680,7 @@ namespace PT100
                     {
                         Application.DoEvents();
                         ProgressBarIncrementValue = 100;
-                        // This is integer division. With 3 users each step is 33 and the bar stops
-                        // at 99; above 100 users the step is 0.
-                        ProgressBarIncrementValue = (100 / UsersCount);
+                        ProgressBarIncrementValue = (100.0 / UsersCount);
                         UploadUsers(FilterExpression);
                     }
                     else
@@ -694,6 +691,7 @@ namespace PT100
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
+            this.Cursor = Cursors.Default;
         }
 
         /// <summary>
@@ -713,7 +711,13 @@ namespace PT100
             string Valid = "1";
             // Fetches all fingerprint records for the selected employees once. RowFilter below
             // narrows the same view per employee.
+            objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
             EmployeeManagement.GetEmployeeBioWithFilterExperession(ref dv, FilterExpression, ref objError);
+            if (!string.IsNullOrEmpty(objError.Message))
+            {
+                MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             for (int i = 0; i < dgEmployeeBiometricDetails.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(((DataGridViewCheckBoxCell)dgEmployeeBiometricDetails.Rows[i].Cells["check"]).EditedFormattedValue) == true)
@@ -811,7 +815,7 @@ namespace PT100
             {
                 Thread.Sleep(100);
                 // Sent once after all writes. If it throws, ret keeps the last SetDeviceData
-                // result, and that value decides whether the success message appears.
+                // result, and that value decides whether success or failure is shown.
                 ret = ControlDevice(h, 39, 0, 0, 0, "");
             }
             catch (Exception) { }
@@ -828,6 +832,10 @@ namespace PT100
                 MsgToShow += "Please restart device for accurate updates.\r\n";
                 MessageBox.Show(MsgToShow, "Upload Stats");
                 this.Cursor = Cursors.Default;
+            }
+            else
+            {
+                MessageBox.Show("Data synchronization Failed! The error id is: " + ret);
             }
         }
         #endregion
@@ -1103,7 +1111,7 @@ namespace PT100
 
                         objDeviceLogs.LogDateInString = LogTime;
                         objDeviceLogs.PunchDirectionId = Convert.ToInt16(CommaDelimitedValue[8].ToString());
-                        if (VerifyMode == 0)
+                        if (objDeviceLogs.PunchDirectionId == 0)
                         {
                             objDeviceLogs.DeviceDirection = "in";
                         }
@@ -1115,6 +1123,11 @@ namespace PT100
                         objDeviceLogs.VerifyMode = (int)Convert.ToInt16(CommaDelimitedValue[9].ToString());
                         objDeviceLogs.DownloadDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         DeviceManagement.AddDeviceLogs(objDeviceLogs, ref objError, objParallelDatabaseDetails, DeviceSerialNumber);
+                        if (!string.IsNullOrEmpty(objError.Message))
+                        {
+                            MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
 
                     }

@@ -38,7 +38,7 @@ namespace PT100.Tests
         [Fact]
         public void EditDeviceShowsEveryFieldAndSavesTheChanges()
         {
-            string Database = Screens.UseNewDatabase("INSERT INTO Devices VALUES (7, 'Back door', 'BD', 'out', 'SN-7', 'Tcp/IP', '192.0.2.7', '', '', '99', 'Access', 'Yard');");
+            string Database = Screens.UseNewDatabase("INSERT INTO Devices VALUES (7, 'Back door', 'BD', 'out', 'SN-7', 'Tcp/IP', '192.0.2.7', '', 'Com3', '99', 'Access', 'Yard');");
             var Messages = Screens.Start(new[] { "device", "7" }, screen =>
             {
                 Assert.Equal("Update Device", screen.Text);
@@ -59,7 +59,7 @@ namespace PT100.Tests
                 Screens.Click(screen, "btn_Save");
             });
             Assert.Equal(new[] { "Device Updated Successfully" }, Messages);
-            Assert.Equal("Back gate|BD|inout|SN-7|USB||||99|Attendance|Yard", Screens.Sqlite(Database, Columns + "7;"));
+            Assert.Equal("Back gate|BD|inout|SN-7|USB|||Com3|99|Attendance|Yard", Screens.Sqlite(Database, Columns + "7;"));
         }
 
         [Fact]

@@ -106,11 +106,6 @@ namespace PT100.Tests
                 ListAll(screen);
                 MethodInfo HeaderClick = typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 var OnCode = new DataGridViewCellMouseEventArgs(Grid(screen).Columns["EmployeeCode"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                // Each click reloads in the order set so far, then flips it for the next click; the
-                // first flip only turns " Asc" into " ASC".
-                HeaderClick.Invoke(Grid(screen), new object[] { OnCode });
-                HeaderClick.Invoke(Grid(screen), new object[] { OnCode });
-                Assert.Equal("E001,E002,E003", Column(screen, "EmployeeCode"));
                 HeaderClick.Invoke(Grid(screen), new object[] { OnCode });
                 Assert.Equal("E003,E002,E001", Column(screen, "EmployeeCode"));
                 HeaderClick.Invoke(Grid(screen), new object[] { OnCode });
@@ -177,6 +172,8 @@ namespace PT100.Tests
                 Screens.Connect(screen, "");
                 Screens.Click(screen, "btnUploadUsers");
                 ListAll(screen);
+                Screens.Click(screen, "btn_Upload");
+                Assert.Equal(Cursors.Default, screen.Cursor);
                 Screens.Get<CheckBox>(screen, "Chk_selectAll").Checked = true;
                 Screens.Click(screen, "btn_Upload");
             });
@@ -243,10 +240,25 @@ namespace PT100.Tests
                 Screens.Click(screen, "btnDownloadLogs");
             });
             Assert.Equal(new[] { "Connection success", "Logs downloaded successfully" }, Messages);
-            Assert.Equal("3|7|2026-12-14 08:30:15|in|1|0|15\n3|8|1970-01-01 01:01:01|in|0|0|1",
+            Assert.Equal("3|7|2026-12-14 08:30:15|out|1|0|15\n3|8|1970-01-01 01:01:01|in|0|0|1",
                 Screens.Sqlite(Database, "SELECT DeviceId, DeviceEmpCode, LogDate, DeviceDirection, PunchDirectionId, WorkCode, VerifyMode FROM DeviceLogs ORDER BY DeviceEmpCode;"));
             Assert.Equal("7|2026-12-14 08:30:15|SN1\n8|1970-01-01 01:01:01|SN1", Screens.Sqlite(Database, "SELECT DeviceEmpCode, LogDate, SerialNumber FROM ParallelLogs ORDER BY DeviceEmpCode;"));
             Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), Screens.Sqlite(Database, "SELECT DISTINCT DownloadDate FROM DeviceLogs;"));
+        }
+
+        [Fact]
+        public void DownloadLogsShowsAFailedSaveInsteadOfSuccess()
+        {
+            Screens.UseNewDatabase("INSERT INTO Devices (DeviceId, SerialNumber) VALUES (3, 'SN1');");
+            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.ini"), "ParallelTableName=NoSuchTable\n");
+            Screens.UseNewDevice("SN1", "", "routelog", "1,7,0,0,0,0,0,0,0,1\r\n");
+            var Messages = Screens.Start(new[] { "operations", "SN1" }, screen =>
+            {
+                Screens.Connect(screen, "");
+                Screens.Click(screen, "btnDownloadLogs");
+            });
+            Assert.Equal(2, Messages.Count);
+            Assert.Contains("NoSuchTable", Messages[1]);
         }
     }
 }
