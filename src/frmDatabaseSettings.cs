@@ -40,7 +40,7 @@ namespace PT100
             string DBType = "";
             string DBName = "";
             string Password = "";
-            bool isSuccess = false;
+            bool IsPasswordProtected = false;
 
             string DBServer = "";
             string DBUserName = "";
@@ -49,9 +49,7 @@ namespace PT100
             string DBPort = "";
             string Service = "";
 
-            // isSuccess comes back as the Access "password protected" flag (see below), not as a
-            // result code.
-            SettingsManagement.GetDBSettings(ref DBType, ref DBServer, ref DBName, ref AuthType, ref isSuccess, ref DBUserName, ref Password, ref DBPort, ref Service, ref objErr);
+            SettingsManagement.GetDBSettings(ref DBType, ref DBServer, ref DBName, ref AuthType, ref IsPasswordProtected, ref DBUserName, ref Password, ref DBPort, ref Service, ref objErr);
 
             // A non-empty message means the read failed. The controls keep their defaults and the
             // error is shown.
@@ -70,7 +68,7 @@ namespace PT100
                 txt_filepath.Text = DBName;
                 // Setting Checked fires chk_IsPasswordProtected_CheckedChanged, which enables or
                 // disables the password box to match.
-                chk_IsPasswordProtected.Checked = isSuccess;
+                chk_IsPasswordProtected.Checked = IsPasswordProtected;
                 txt_password.Text = Password;
 
                 // With no stored file, the path falls back to eTimeTrackLite1.mdb in the

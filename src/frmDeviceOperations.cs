@@ -34,7 +34,7 @@ namespace PT100
 
         string FilterExpression = "";
         eTimeTrackLiteLibrary.Data.Common.ErrorObj objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-        string AscDssc = " ASC";
+        string SortOrder = " ASC";
         int TotalSelectedUsers = 0;
         Double ProgressBarIncrementValue = 0;
         Double ProgressBarValue = 0;
@@ -72,23 +72,23 @@ namespace PT100
         /// </summary>
         private void LoadCompany()
         {
-            ArrayList Roles = new ArrayList();
-            RecordList List = new RecordList();
+            ArrayList Companies = new ArrayList();
+            RecordList All = new RecordList();
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
             // Id 0 marks the "All" entry. GenerateFilterExpression adds no company clause while
             // the selected value is "0".
-            List.Id = 0;
-            List.Name = "All";
-            Roles.Add(List);
-            eTimeTrackLiteLibrary.Manage.CompanyManagement.GetCompanyNamesList(ref Roles, Convert.ToBoolean(Main.objLoginUser.AccessInvisible), Main.objLoginUser.CompanyIdList, ref objError);
+            All.Id = 0;
+            All.Name = "All";
+            Companies.Add(All);
+            eTimeTrackLiteLibrary.Manage.CompanyManagement.GetCompanyNamesList(ref Companies, Convert.ToBoolean(Main.objLoginUser.AccessInvisible), Main.objLoginUser.CompanyIdList, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (Roles.Count > 0)
+            if (Companies.Count > 0)
             {
-                drp_Company.DataSource = Roles;
+                drp_Company.DataSource = Companies;
                 drp_Company.ValueMember = "Id";
                 drp_Company.DisplayMember = "Name";
             }
@@ -100,21 +100,21 @@ namespace PT100
         private void LoadCategory()
         {
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-            ArrayList Roles = new ArrayList();
-            RecordList List = new RecordList();
+            ArrayList Categories = new ArrayList();
+            RecordList All = new RecordList();
             // Id 0 marks "All"; no category clause is added while it is selected.
-            List.Id = 0;
-            List.Name = "All";
-            Roles.Add(List);
-            CategoryManagement.GetCategoryNamesList(ref Roles, ref objError);
+            All.Id = 0;
+            All.Name = "All";
+            Categories.Add(All);
+            CategoryManagement.GetCategoryNamesList(ref Categories, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (Roles.Count > 0)
+            if (Categories.Count > 0)
             {
-                drp_category.DataSource = Roles;
+                drp_category.DataSource = Categories;
                 drp_category.ValueMember = "Id";
                 drp_category.DisplayMember = "Name";
             }
@@ -126,21 +126,21 @@ namespace PT100
         private void LoadDepartment()
         {
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-            ArrayList Roles = new ArrayList();
-            RecordList List = new RecordList();
+            ArrayList Departments = new ArrayList();
+            RecordList All = new RecordList();
             // Id 0 marks "All"; no department clause is added while it is selected.
-            List.Id = 0;
-            List.Name = "All";
-            Roles.Add(List);
-            eTimeTrackLiteLibrary.Manage.DepartmentManagement.GetDepartmentNamesList(ref Roles, ref objError);
+            All.Id = 0;
+            All.Name = "All";
+            Departments.Add(All);
+            eTimeTrackLiteLibrary.Manage.DepartmentManagement.GetDepartmentNamesList(ref Departments, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (Roles.Count > 0)
+            if (Departments.Count > 0)
             {
-                drp_Department.DataSource = Roles;
+                drp_Department.DataSource = Departments;
                 drp_Department.ValueMember = "Id";
                 drp_Department.DisplayMember = "Name";
             }
@@ -152,17 +152,17 @@ namespace PT100
         private void LoadEmployementType()
         {
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-            ArrayList Roles = new ArrayList();
+            ArrayList EmploymentTypes = new ArrayList();
             // "All" is the first item, and GenerateFilterExpression skips this filter while it is
             // selected.
-            Roles.Add("All");
-            EmployeeManagement.GetEmployeementTypeFromEmployee(Roles, ref objError);
+            EmploymentTypes.Add("All");
+            EmployeeManagement.GetEmployeementTypeFromEmployee(EmploymentTypes, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            drp_EmployementType.DataSource = Roles;
+            drp_EmployementType.DataSource = EmploymentTypes;
         }
 
         /// <summary>
@@ -171,8 +171,8 @@ namespace PT100
         private void LoadStatus()
         {
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-            string[] Roles = { "All", "Working", "Resigned" };
-            drp_status.DataSource = Roles;
+            string[] Statuses = { "All", "Working", "Resigned" };
+            drp_status.DataSource = Statuses;
         }
 
         /// <summary>
@@ -181,15 +181,15 @@ namespace PT100
         private void LoadDesignation()
         {
             objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-            ArrayList Roles = new ArrayList();
-            Roles.Add("All");
-            EmployeeManagement.GetDesignationFromEmployee(Roles, ref objError);
+            ArrayList Designations = new ArrayList();
+            Designations.Add("All");
+            EmployeeManagement.GetDesignationFromEmployee(Designations, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            drp_designation.DataSource = Roles;
+            drp_designation.DataSource = Designations;
         }
 
         /// <summary>
@@ -207,9 +207,9 @@ namespace PT100
                 FilterExpression = "";
                 FilterExpression = GenerateFilterExpression();
 
-                var EnablePaging = chk_ListEmployeesWithBiometricsDetails.Checked;
+                bool OnlyWithBiometrics = chk_ListEmployeesWithBiometricsDetails.Checked;
 
-                EmployeeManagement.GetEmployeeBioDetailsWithFilterExperession(ref dv, Main.objLoginUser.CompanyIdList, Main.objLoginUser.AccessInvisible, FilterExpression, ref objError, EnablePaging, AscDssc);
+                EmployeeManagement.GetEmployeeBioDetailsWithFilterExperession(ref dv, Main.objLoginUser.CompanyIdList, Main.objLoginUser.AccessInvisible, FilterExpression, ref objError, OnlyWithBiometrics, SortOrder);
                 if (!string.IsNullOrEmpty(objError.Message))
                 {
                     MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -336,7 +336,7 @@ namespace PT100
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
-            int i = 0;
+            int ErrorCode = 0;
 
             this.Cursor = Cursors.WaitCursor;
             // The button text doubles as the connection state: "Disconnect" means h is open.
@@ -366,8 +366,8 @@ namespace PT100
             {
                 ErrorObj objError = new ErrorObj();
 
-                int s = 0;
-                string sn = "";
+                int DeviceId = 0;
+                string SerialNumber = "";
                 string str = "";
                 int bufferSize = 10485760;
                 Byte[] Buffer = new Byte[bufferSize];
@@ -375,18 +375,18 @@ namespace PT100
                 // bufferSize tells it how much room there is (10485760 bytes = 10 MiB).
                 GetDeviceParam(h, ref Buffer[0], bufferSize, "~SerialNumber");
                 str = string2Data(Buffer2String(Buffer));
-                sn = str;
+                SerialNumber = str;
                 // The form is opened for one registered device. A terminal on the USB port with
                 // another serial number is disconnected at once, so operations never run against a
                 // different device.
-                if (DeviceSerialNumber == sn)
+                if (DeviceSerialNumber == SerialNumber)
                 {
-                    DeviceManagement.GetDeviceIdBySerialNumber(sn, ref s, ref objError);
+                    DeviceManagement.GetDeviceIdBySerialNumber(SerialNumber, ref DeviceId, ref objError);
                     // An id of 0 means the serial number has no device row in the database, and
                     // the connection is dropped.
-                    if (s != 0)
+                    if (DeviceId != 0)
                     {
-                        lblDeviceId.Text = s.ToString();
+                        lblDeviceId.Text = DeviceId.ToString();
 
                         MessageBox.Show("Connection success");
 
@@ -439,7 +439,7 @@ namespace PT100
                         h = IntPtr.Zero;
                     }
                     string ss;
-                    ss = "USB Connected device(" + sn + ") and selected device(" + DeviceSerialNumber + ") differs from serial number.";
+                    ss = "USB Connected device(" + SerialNumber + ") and selected device(" + DeviceSerialNumber + ") differs from serial number.";
                     MessageBox.Show(ss);
                     return;
                 }
@@ -449,12 +449,12 @@ namespace PT100
             {
                 // Connect returned IntPtr.Zero, so the reason comes from the SDK's last error
                 // code. -14 and -2 are the two codes given their own message.
-                i = PullLastError();
-                if (-14 == i) { MessageBox.Show("Communication password error"); }
+                ErrorCode = PullLastError();
+                if (-14 == ErrorCode) { MessageBox.Show("Communication password error"); }
                 else
                 {
-                    if (-2 == i) { MessageBox.Show("Connection timed out"); }
-                    else { MessageBox.Show("Connection failed:" + i.ToString()); }
+                    if (-2 == ErrorCode) { MessageBox.Show("Connection timed out"); }
+                    else { MessageBox.Show("Connection failed:" + ErrorCode.ToString()); }
                 }
             }
 
@@ -585,13 +585,13 @@ namespace PT100
             // in it.
             if (dgEmployeeBiometricDetails.Columns[e.ColumnIndex].Name == "EmployeeCode")
             {
-                if (AscDssc == " ASC")
+                if (SortOrder == " ASC")
                 {
-                    AscDssc = " DESC";
+                    SortOrder = " DESC";
                 }
                 else
                 {
-                    AscDssc = " ASC";
+                    SortOrder = " ASC";
                 }
                 PopulateDatagrid();
             }
@@ -702,7 +702,7 @@ namespace PT100
         public void UploadUsers(string FilterExpression)
         {
             DataView dv = new DataView();
-            string BioVersion = "10", ret1 = "";
+            string BioVersion = "10", Options = "";
             int ret = 0;
             string sPIN, sName, sCardNO, sGroupid, pwd;
             int UserCount = 0, FPTemplateCount = 0, CardCount = 0;
@@ -773,7 +773,7 @@ namespace PT100
                         Data = "Card=" + sCardNO + "\tName=" + sName + "\tPIN=" + sPIN + "\tPIN2=" + EmpSortCode + "\tGroup=0";
                         if (IntPtr.Zero != h)
                         {
-                            ret = SetDeviceData(h, "user", Data, ret1);
+                            ret = SetDeviceData(h, "user", Data, Options);
                         }
 
                         Thread.Sleep(100);
@@ -788,16 +788,16 @@ namespace PT100
                             foreach (DataRowView dataRowView in ViewDataView)
                             {
                                 string BioIN = (string)dataRowView["Bio"];
-                                int FidIN;
+                                int FingerId;
                                 // BioId may arrive boxed as a type other than int. The unboxing
                                 // cast then throws, and Convert is used instead.
-                                try { FidIN = (int)dataRowView["BioId"]; }
-                                catch (Exception) { FidIN = Convert.ToInt16(dataRowView["BioId"]); }
+                                try { FingerId = (int)dataRowView["BioId"]; }
+                                catch (Exception) { FingerId = Convert.ToInt16(dataRowView["BioId"]); }
                                 Bio = BioIN;
-                                Data = "PIN=" + sPIN + "\tFingerID=" + FidIN + "\tValid=" + Valid + "\tTemplate=" + Bio;
+                                Data = "PIN=" + sPIN + "\tFingerID=" + FingerId + "\tValid=" + Valid + "\tTemplate=" + Bio;
                                 if (IntPtr.Zero != h)
                                 {
-                                    ret = SetDeviceData(h, "template", Data, ret1);
+                                    ret = SetDeviceData(h, "template", Data, Options);
                                 }
 
                                 // Counted even when h is zero and nothing was sent.
@@ -888,7 +888,7 @@ namespace PT100
 
         private void btnDownloadUserInfo_Click(object sender, EventArgs e)
         {
-            int len;
+            int Group;
             if (IntPtr.Zero != h)
             {
                 // The user table is read into a 10 MiB buffer. The whole buffer is decoded with
@@ -909,20 +909,20 @@ namespace PT100
                 int j = 0;
                 string EmployeeCode = "";
                 string VersionNumber = "10";
-                string AgentAbsentWorded = "";
-                string d2 = "";
-                int flag = 1;
+                string EmployeeName = "";
+                string CardNumber = "";
+                int Privilege = 1;
                 eTimeTrackLiteLibrary.Data.Common.ErrorObj objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
-                ArrayList retMessage = null;
+                ArrayList Templates = null;
                 for (j = 0; j < (TableRowData.Length - 1); j++)
                 {
                     if (j != 0)
                     {
-                        string DetailedWord = "";
+                        string DevicePassword = "";
                         EmployeeCode = "";
-                        AgentAbsentWorded = "";
-                        d2 = "";
-                        flag = 1;
+                        EmployeeName = "";
+                        CardNumber = "";
+                        Privilege = 1;
 
                         // InfoValues: Following line remove the start whitespace which was there in front of every line.
                         string InfoValues = TableRowData[j].ToString().Remove(0, 1);
@@ -933,15 +933,15 @@ namespace PT100
                         string[] CommaDelimitedValue = InfoValues.Split(Delimiter1);
 
                         string CodeOnDevice = CommaDelimitedValue[0].ToString();
-                        AgentAbsentWorded = CommaDelimitedValue[7].ToString();
-                        len = Convert.ToInt16(CommaDelimitedValue[1].ToString());
+                        EmployeeName = CommaDelimitedValue[7].ToString();
+                        Group = Convert.ToInt16(CommaDelimitedValue[1].ToString());
                         EmployeeCode = CommaDelimitedValue[2].ToString();
-                        DetailedWord = CommaDelimitedValue[3].ToString();
-                        d2 = CommaDelimitedValue[4].ToString();
-                        flag = Convert.ToInt16(CommaDelimitedValue[5].ToString());
+                        DevicePassword = CommaDelimitedValue[3].ToString();
+                        CardNumber = CommaDelimitedValue[4].ToString();
+                        Privilege = Convert.ToInt16(CommaDelimitedValue[5].ToString());
                         int EmployeeId = 0, GroupId = 0;
-                        eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCode(AgentAbsentWorded, Main.objLoginUser.UserId, ref EmployeeId, CodeOnDevice, ref objError, ref DetailedWord, ref GroupId);
-                        DeviceManagement.SaveEmployeeBio(EmployeeId, EmployeeCode, d2, flag, retMessage, "", VersionNumber, ref objError, -1);
+                        eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCode(EmployeeName, Main.objLoginUser.UserId, ref EmployeeId, CodeOnDevice, ref objError, ref DevicePassword, ref GroupId);
+                        DeviceManagement.SaveEmployeeBio(EmployeeId, EmployeeCode, CardNumber, Privilege, Templates, "", VersionNumber, ref objError, -1);
                     }
                 }
                 // j ends at Length - 1, so the message appears whenever the reply held at least
@@ -980,12 +980,12 @@ namespace PT100
                 data = System.Text.Encoding.Default.GetString(Buffer);
                 string[] TableRowData = data.Split('\r');
                 int j = 0;
-                string BioVersion2 = "";
+                string EmployeeCode = "";
                 string CodeOnDevice = "";
                 string VersionNumber = "10";
-                string AgentAbsentWorded = "";
-                string d2 = "";
-                int flag = 0;
+                string EmployeeName = "";
+                string CardNumber = "";
+                int Privilege = 0;
                 int FingerPrintID = 0;
                 eTimeTrackLiteLibrary.Data.Common.ErrorObj objError = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
 
@@ -993,13 +993,13 @@ namespace PT100
                 {
                     if (j != 0)
                     {
-                        BioVersion2 = "";
+                        EmployeeCode = "";
                         CodeOnDevice = "";
-                        AgentAbsentWorded = "";
-                        d2 = "";
+                        EmployeeName = "";
+                        CardNumber = "";
                         FingerPrintID = 0;
-                        flag = 1;
-                        ArrayList mess = new ArrayList();
+                        Privilege = 1;
+                        ArrayList Templates = new ArrayList();
 
                         // InfoValues: Following line remove the start whitespace which was there in front of every line.
                         string InfoValues = TableRowData[j].ToString().Remove(0, 1);
@@ -1011,14 +1011,14 @@ namespace PT100
 
                         FingerPrintID = 0;
                         FingerPrintID = Convert.ToInt16(CommaDelimitedValue[2].ToString());
-                        mess.Add(CommaDelimitedValue[4].ToString());
+                        Templates.Add(CommaDelimitedValue[4].ToString());
 
-                        int OId = 0, GroupId = 0;
-                        eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCodeForFingerprint(CodeOnDevice, Main.objLoginUser.UserId, ref OId, ref objError, ref AgentAbsentWorded, ref GroupId);
+                        int EmployeeId = 0, GroupId = 0;
+                        eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCodeForFingerprint(CodeOnDevice, Main.objLoginUser.UserId, ref EmployeeId, ref objError, ref EmployeeName, ref GroupId);
                         // Templates whose PIN matches no employee are skipped.
-                        if (OId > 0)
+                        if (EmployeeId > 0)
                         {
-                            DeviceManagement.SaveEmployeeBio(OId, BioVersion2, d2, flag, mess, "", VersionNumber, ref objError, FingerPrintID);
+                            DeviceManagement.SaveEmployeeBio(EmployeeId, EmployeeCode, CardNumber, Privilege, Templates, "", VersionNumber, ref objError, FingerPrintID);
                         }
                     }
 
@@ -1092,7 +1092,7 @@ namespace PT100
                         string InfoValues = TableRowData[j].ToString().Remove(0, 1);
                         char[] Delimiter1 = { ',' };
                         string[] CommaDelimitedValue = InfoValues.Split(Delimiter1);
-                        int cmt = 0;
+                        int PackedTime = 0;
                         LogDate = new DateTime();
 
                         // lblDeviceId holds the database id found when the serial number was
@@ -1102,8 +1102,8 @@ namespace PT100
 
                         // Field 4 is the packed timestamp decoded by DecodeTime. Fields 8 and 9
                         // are the punch direction and verify mode.
-                        cmt = int.Parse(CommaDelimitedValue[4].ToString());
-                        LogDate = DecodeTime(cmt, LogDate);
+                        PackedTime = int.Parse(CommaDelimitedValue[4].ToString());
+                        LogDate = DecodeTime(PackedTime, LogDate);
                         DateTime g = Convert.ToDateTime(LogDate);
                         // Stored as text in "yyyy-MM-dd HH:mm:ss". The download time uses the same
                         // format in local time.
