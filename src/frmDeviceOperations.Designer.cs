@@ -30,7 +30,7 @@ namespace PT100
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.grpOperations = new System.Windows.Forms.GroupBox();
             this.btnDeleteLogs = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnClearAllData = new System.Windows.Forms.Button();
             this.btnUploadUsers = new System.Windows.Forms.Button();
             this.btnDownloadLogs = new System.Windows.Forms.Button();
             this.btnDownloadUserInfo = new System.Windows.Forms.Button();
@@ -85,7 +85,7 @@ namespace PT100
             this.FaceCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EmployeeDevicePassword = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.lnkTemplateHint = new System.Windows.Forms.LinkLabel();
             this.grpOperations.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.grpUsers.SuspendLayout();
@@ -97,9 +97,9 @@ namespace PT100
             // 
             // grpOperations
             // 
-            this.grpOperations.Controls.Add(this.linkLabel1);
+            this.grpOperations.Controls.Add(this.lnkTemplateHint);
             this.grpOperations.Controls.Add(this.btnDeleteLogs);
-            this.grpOperations.Controls.Add(this.button1);
+            this.grpOperations.Controls.Add(this.btnClearAllData);
             this.grpOperations.Controls.Add(this.btnUploadUsers);
             this.grpOperations.Controls.Add(this.btnDownloadLogs);
             this.grpOperations.Controls.Add(this.btnDownloadUserInfo);
@@ -123,17 +123,17 @@ namespace PT100
             this.btnDeleteLogs.UseVisualStyleBackColor = false;
             this.btnDeleteLogs.Click += new System.EventHandler(this.btnDeleteLogs_Click);
             // 
-            // button1
+            // btnClearAllData
             // 
-            this.button1.BackColor = System.Drawing.Color.LightGray;
-            this.button1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.button1.Location = new System.Drawing.Point(392, 29);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(142, 29);
-            this.button1.TabIndex = 88;
-            this.button1.Text = "Clear All Data";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnClearAllData.BackColor = System.Drawing.Color.LightGray;
+            this.btnClearAllData.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnClearAllData.Location = new System.Drawing.Point(392, 29);
+            this.btnClearAllData.Name = "btnClearAllData";
+            this.btnClearAllData.Size = new System.Drawing.Size(142, 29);
+            this.btnClearAllData.TabIndex = 88;
+            this.btnClearAllData.Text = "Clear All Data";
+            this.btnClearAllData.UseVisualStyleBackColor = false;
+            this.btnClearAllData.Click += new System.EventHandler(this.btnClearAllData_Click);
             // 
             // btnUploadUsers
             // 
@@ -718,17 +718,17 @@ namespace PT100
             this.C7.Name = "C7";
             this.C7.Visible = false;
             // 
-            // linkLabel1
+            // lnkTemplateHint
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.BackColor = System.Drawing.Color.LightGray;
-            this.linkLabel1.Location = new System.Drawing.Point(359, 83);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(13, 13);
-            this.linkLabel1.TabIndex = 90;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "?";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.lnkTemplateHint.AutoSize = true;
+            this.lnkTemplateHint.BackColor = System.Drawing.Color.LightGray;
+            this.lnkTemplateHint.Location = new System.Drawing.Point(359, 83);
+            this.lnkTemplateHint.Name = "lnkTemplateHint";
+            this.lnkTemplateHint.Size = new System.Drawing.Size(13, 13);
+            this.lnkTemplateHint.TabIndex = 90;
+            this.lnkTemplateHint.TabStop = true;
+            this.lnkTemplateHint.Text = "?";
+            this.lnkTemplateHint.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkTemplateHint_LinkClicked);
             // 
             // frmDeviceOperations
             // 
@@ -804,7 +804,7 @@ namespace PT100
         internal System.Windows.Forms.CheckBox Chk_selectAll;
         internal System.Windows.Forms.Label lbl_TotalUsersCount;
         internal System.Windows.Forms.CheckBox chk_ListEmployeesWithBiometricsDetails;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnClearAllData;
         private System.Windows.Forms.Button btnDeleteLogs;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Check;
         private System.Windows.Forms.DataGridViewTextBoxColumn EmployeeId;
@@ -821,6 +821,6 @@ namespace PT100
         private System.Windows.Forms.DataGridViewTextBoxColumn FaceCount;
         private System.Windows.Forms.DataGridViewTextBoxColumn EmployeeDevicePassword;
         private System.Windows.Forms.DataGridViewTextBoxColumn C7;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel lnkTemplateHint;
     }
 }

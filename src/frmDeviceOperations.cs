@@ -62,7 +62,7 @@ namespace PT100
             // Fingerprints are matched to employees by device code, so the template download stays
             // disabled until user info has been downloaded.
             btnDownloadTemplate.Enabled = false;
-            linkLabel1.Visible = true;
+            lnkTemplateHint.Visible = true;
         }
 
         #region "Load Default Values"
@@ -847,7 +847,7 @@ namespace PT100
         /// this order with 100 ms between calls. h is not tested here; the group holding this
         /// button is enabled only while connected.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClearAllData_Click(object sender, EventArgs e)
         {
             int ret;
             string Tablename = "routetag";
@@ -952,7 +952,7 @@ namespace PT100
                     // Templates can now be matched, so the template download is unlocked and the
                     // hint link is hidden.
                     btnDownloadTemplate.Enabled = true;
-                    linkLabel1.Visible = false;
+                    lnkTemplateHint.Visible = false;
                     PopulateDatagrid();
                 }
             }
@@ -1029,7 +1029,7 @@ namespace PT100
                     // Locks the template download again, so users must be downloaded before the
                     // next template download.
                     btnDownloadTemplate.Enabled = false;
-                    linkLabel1.Visible = true;
+                    lnkTemplateHint.Visible = true;
                     PopulateDatagrid();
                 }
             }
@@ -1202,7 +1202,7 @@ namespace PT100
 
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkTemplateHint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             MessageBox.Show("First download users", "Info");
 

@@ -81,7 +81,7 @@ namespace PT100.Tests
             var Messages = Screens.Start(new[] { "operations", "SN1" }, screen =>
             {
                 Screens.Connect(screen, "");
-                Screens.Click(screen, "button1");
+                Screens.Click(screen, "btnClearAllData");
             });
             Assert.Equal(new[] { "Connection success", "Data deleted successfully....." }, Messages);
             foreach (var Table in Screens.DeviceHeaders)
