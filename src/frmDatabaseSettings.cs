@@ -105,11 +105,11 @@ namespace PT100
             if ((drp_dataType.SelectedItem == "MS Access"))
             {
                 // The checkbox state is saved as the text of a bool, "True" or "False".
-                SettingsManagement.SaveDBSettings(drp_dataType.Text.ToString(), txt_filepath.Text.ToString(), chk_IsPasswordProtected.Checked.ToString(), txt_password.Text.ToString(), ref objErr);
+                SettingsManagement.SaveDBSettings(drp_dataType.Text, txt_filepath.Text, chk_IsPasswordProtected.Checked.ToString(), txt_password.Text, ref objErr);
             }
             else if ((drp_dataType.SelectedItem == "MS SQL Server"))
             {
-                SettingsManagement.SaveSqlDBSettings(drp_dataType.Text.ToString(), txt_DatabaseServer.Text, txt_DatabaseName.Text, drp_AuthenticationType.Text, txt_DatabaseUserName.Text, txt_SQLPassword.Text, ref objErr);
+                SettingsManagement.SaveSqlDBSettings(drp_dataType.Text, txt_DatabaseServer.Text, txt_DatabaseName.Text, drp_AuthenticationType.Text, txt_DatabaseUserName.Text, txt_SQLPassword.Text, ref objErr);
             }
             else if ((drp_dataType.SelectedItem == "Oracle"))
             {
@@ -118,7 +118,7 @@ namespace PT100
 
             if (!string.IsNullOrEmpty(objErr.Message))
             {
-                MessageBox.Show(objErr.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(objErr.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             MessageBox.Show("Database settings saved Successfully.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -96,7 +96,6 @@ namespace PT100
 		{
 			eTimeTrackLiteLibrary.Data.Common.ErrorObj Ce_Error = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
 			ArrayList Ar_Location = new ArrayList();
-			Ce_Error = new eTimeTrackLiteLibrary.Data.Common.ErrorObj();
 			// The library fills Ar_Location. A non-empty Message means the call failed, and the
 			// location box is left unbound but still accepts typed text.
 			eTimeTrackLiteLibrary.Manage.DeviceManagement.GetLocationlist(Ar_Location, ref Ce_Error);
@@ -203,7 +202,6 @@ namespace PT100
 			Ce_Device.CommKey = txt_CommKey.Text;
 			Ce_Device.DeviceLocation = drp_DeviceLocation.Text;
 			if (DeviceId != 0) {
-				Ce_Device.DeviceId = DeviceId;
 				eTimeTrackLiteLibrary.Manage.DeviceManagement.UpdateDeviceById(Ce_Device, ref Ce_Error);
 				DatabaseAction = "Updated";
 			} else {

@@ -80,7 +80,7 @@ namespace PT100
             All.Id = 0;
             All.Name = "All";
             Companies.Add(All);
-            eTimeTrackLiteLibrary.Manage.CompanyManagement.GetCompanyNamesList(ref Companies, Convert.ToBoolean(Main.objLoginUser.AccessInvisible), Main.objLoginUser.CompanyIdList, ref objError);
+            eTimeTrackLiteLibrary.Manage.CompanyManagement.GetCompanyNamesList(ref Companies, Main.objLoginUser.AccessInvisible, Main.objLoginUser.CompanyIdList, ref objError);
             if (!string.IsNullOrEmpty(objError.Message))
             {
                 MessageBox.Show(objError.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -270,7 +270,7 @@ namespace PT100
             }
             if ((drp_category.SelectedValue.ToString() != "0"))
             {
-                FilterExpression = FilterExpression + "  CategorySName= '" + drp_category.Text.ToString().Replace("'", "''") + "' and ";
+                FilterExpression = FilterExpression + "  CategorySName= '" + drp_category.Text.Replace("'", "''") + "' and ";
             }
             if ((drp_Department.SelectedValue.ToString() != "0"))
             {
@@ -368,14 +368,12 @@ namespace PT100
 
                 int DeviceId = 0;
                 string SerialNumber = "";
-                string str = "";
                 int bufferSize = 10485760;
                 Byte[] Buffer = new Byte[bufferSize];
                 // Passing ref Buffer[0] hands the native call the start of the array, and
                 // bufferSize tells it how much room there is (10485760 bytes = 10 MiB).
                 GetDeviceParam(h, ref Buffer[0], bufferSize, "~SerialNumber");
-                str = string2Data(Buffer2String(Buffer));
-                SerialNumber = str;
+                SerialNumber = string2Data(Buffer2String(Buffer));
                 // The form is opened for one registered device. A terminal on the USB port with
                 // another serial number is disconnected at once, so operations never run against a
                 // different device.
@@ -438,9 +436,7 @@ namespace PT100
                         Disconnect(h);
                         h = IntPtr.Zero;
                     }
-                    string ss;
-                    ss = "USB Connected device(" + SerialNumber + ") and selected device(" + DeviceSerialNumber + ") differs from serial number.";
-                    MessageBox.Show(ss);
+                    MessageBox.Show("USB Connected device(" + SerialNumber + ") and selected device(" + DeviceSerialNumber + ") differs from serial number.");
                     return;
                 }
 
@@ -634,7 +630,7 @@ namespace PT100
             if (Math.Round(ProgressBarValue + (ProgressBarIncrementValue)) <= 100)
             {
                 ProgressBarValue = ProgressBarValue + (ProgressBarIncrementValue);
-                ProgressBar_Calculate.Value = (int)Convert.ToInt16(ProgressBarValue);
+                ProgressBar_Calculate.Value = Convert.ToInt16(ProgressBarValue);
                 lbl_message.Text = Convert.ToString(Math.Round(ProgressBarValue)) + " %";
                 // The upload runs on the UI thread. DoEvents lets the bar and label repaint
                 // between users.
@@ -679,7 +675,6 @@ namespace PT100
                     if (h != IntPtr.Zero)
                     {
                         Application.DoEvents();
-                        ProgressBarIncrementValue = 100;
                         ProgressBarIncrementValue = (100.0 / UsersCount);
                         UploadUsers(FilterExpression);
                     }
@@ -784,16 +779,14 @@ namespace PT100
                             // Only templates with BioVersion "10" are sent. Other versions stored
                             // for the employee are left out.
                             dv.RowFilter = " EmployeeId=" + Convert.ToString(empid) + " and BioVersion='" + BioVersion + "' and BioType='Fingerprint' ";
-                            DataView ViewDataView = dv;
-                            foreach (DataRowView dataRowView in ViewDataView)
+                            foreach (DataRowView dataRowView in dv)
                             {
-                                string BioIN = (string)dataRowView["Bio"];
                                 int FingerId;
                                 // BioId may arrive boxed as a type other than int. The unboxing
                                 // cast then throws, and Convert is used instead.
                                 try { FingerId = (int)dataRowView["BioId"]; }
                                 catch (Exception) { FingerId = Convert.ToInt16(dataRowView["BioId"]); }
-                                Bio = BioIN;
+                                Bio = (string)dataRowView["Bio"];
                                 Data = "PIN=" + sPIN + "\tFingerID=" + FingerId + "\tValid=" + Valid + "\tTemplate=" + Bio;
                                 if (IntPtr.Zero != h)
                                 {
@@ -925,20 +918,20 @@ namespace PT100
                         Privilege = 1;
 
                         // InfoValues: Following line remove the start whitespace which was there in front of every line.
-                        string InfoValues = TableRowData[j].ToString().Remove(0, 1);
+                        string InfoValues = TableRowData[j].Remove(0, 1);
                         char[] Delimiter1 = { ',' };
                         // Fields are positional. Each row needs at least eight comma-separated
                         // values, with numbers in fields 1 and 5, or an exception ends the loop
                         // unhandled. A comma inside a value shifts every later field.
                         string[] CommaDelimitedValue = InfoValues.Split(Delimiter1);
 
-                        string CodeOnDevice = CommaDelimitedValue[0].ToString();
-                        EmployeeName = CommaDelimitedValue[7].ToString();
-                        Group = Convert.ToInt16(CommaDelimitedValue[1].ToString());
-                        EmployeeCode = CommaDelimitedValue[2].ToString();
-                        DevicePassword = CommaDelimitedValue[3].ToString();
-                        CardNumber = CommaDelimitedValue[4].ToString();
-                        Privilege = Convert.ToInt16(CommaDelimitedValue[5].ToString());
+                        string CodeOnDevice = CommaDelimitedValue[0];
+                        EmployeeName = CommaDelimitedValue[7];
+                        Group = Convert.ToInt16(CommaDelimitedValue[1]);
+                        EmployeeCode = CommaDelimitedValue[2];
+                        DevicePassword = CommaDelimitedValue[3];
+                        CardNumber = CommaDelimitedValue[4];
+                        Privilege = Convert.ToInt16(CommaDelimitedValue[5]);
                         int EmployeeId = 0, GroupId = 0;
                         eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCode(EmployeeName, Main.objLoginUser.UserId, ref EmployeeId, CodeOnDevice, ref objError, ref DevicePassword, ref GroupId);
                         DeviceManagement.SaveEmployeeBio(EmployeeId, EmployeeCode, CardNumber, Privilege, Templates, "", VersionNumber, ref objError, -1);
@@ -1002,16 +995,15 @@ namespace PT100
                         ArrayList Templates = new ArrayList();
 
                         // InfoValues: Following line remove the start whitespace which was there in front of every line.
-                        string InfoValues = TableRowData[j].ToString().Remove(0, 1);
+                        string InfoValues = TableRowData[j].Remove(0, 1);
                         char[] Delimiter1 = { ',' };
                         string[] CommaDelimitedValue = InfoValues.Split(Delimiter1);
                         // Field 1 is the device PIN, field 2 the finger number and field 4 the
                         // template text.
-                        CodeOnDevice = CommaDelimitedValue[1].ToString();
+                        CodeOnDevice = CommaDelimitedValue[1];
 
-                        FingerPrintID = 0;
-                        FingerPrintID = Convert.ToInt16(CommaDelimitedValue[2].ToString());
-                        Templates.Add(CommaDelimitedValue[4].ToString());
+                        FingerPrintID = Convert.ToInt16(CommaDelimitedValue[2]);
+                        Templates.Add(CommaDelimitedValue[4]);
 
                         int EmployeeId = 0, GroupId = 0;
                         eTimeTrackLiteLibrary.Manage.EmployeeManagement.getEmployeeIdbyDeviceCodeForFingerprint(CodeOnDevice, Main.objLoginUser.UserId, ref EmployeeId, ref objError, ref EmployeeName, ref GroupId);
@@ -1077,7 +1069,6 @@ namespace PT100
                 int j = 0;
                 ErrorObj objError = new ErrorObj();
                 string LogTime = "";
-                int VerifyMode = 0;
                 DateTime LogDate = new DateTime();
                 for (j = 0; j < TableRowData.Length - 1; j++)
                 {
@@ -1086,10 +1077,9 @@ namespace PT100
                         DeviceLogs objDeviceLogs = new DeviceLogs();
                         objError = new ErrorObj();
                         LogTime = "";
-                        VerifyMode = 0;
 
                         // InfoValues: Following line remove the start whitespace which was there in front of every line.
-                        string InfoValues = TableRowData[j].ToString().Remove(0, 1);
+                        string InfoValues = TableRowData[j].Remove(0, 1);
                         char[] Delimiter1 = { ',' };
                         string[] CommaDelimitedValue = InfoValues.Split(Delimiter1);
                         int PackedTime = 0;
@@ -1097,20 +1087,19 @@ namespace PT100
 
                         // lblDeviceId holds the database id found when the serial number was
                         // matched at connect.
-                        objDeviceLogs.DeviceId = (int)Convert.ToInt16(lblDeviceId.Text);
-                        objDeviceLogs.DeviceEmpCode = CommaDelimitedValue[1].ToString();
+                        objDeviceLogs.DeviceId = Convert.ToInt16(lblDeviceId.Text);
+                        objDeviceLogs.DeviceEmpCode = CommaDelimitedValue[1];
 
                         // Field 4 is the packed timestamp decoded by DecodeTime. Fields 8 and 9
                         // are the punch direction and verify mode.
-                        PackedTime = int.Parse(CommaDelimitedValue[4].ToString());
+                        PackedTime = int.Parse(CommaDelimitedValue[4]);
                         LogDate = DecodeTime(PackedTime, LogDate);
-                        DateTime g = Convert.ToDateTime(LogDate);
                         // Stored as text in "yyyy-MM-dd HH:mm:ss". The download time uses the same
                         // format in local time.
-                        LogTime = g.ToString("yyyy-MM-dd HH:mm:ss");
+                        LogTime = LogDate.ToString("yyyy-MM-dd HH:mm:ss");
 
                         objDeviceLogs.LogDateInString = LogTime;
-                        objDeviceLogs.PunchDirectionId = Convert.ToInt16(CommaDelimitedValue[8].ToString());
+                        objDeviceLogs.PunchDirectionId = Convert.ToInt16(CommaDelimitedValue[8]);
                         if (objDeviceLogs.PunchDirectionId == 0)
                         {
                             objDeviceLogs.DeviceDirection = "in";
@@ -1120,7 +1109,7 @@ namespace PT100
                             objDeviceLogs.DeviceDirection = "out";
                         }
                         objDeviceLogs.WorkCode = "0";
-                        objDeviceLogs.VerifyMode = (int)Convert.ToInt16(CommaDelimitedValue[9].ToString());
+                        objDeviceLogs.VerifyMode = Convert.ToInt16(CommaDelimitedValue[9]);
                         objDeviceLogs.DownloadDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         DeviceManagement.AddDeviceLogs(objDeviceLogs, ref objError, objParallelDatabaseDetails, DeviceSerialNumber);
                         if (!string.IsNullOrEmpty(objError.Message))
@@ -1139,9 +1128,8 @@ namespace PT100
             }
             else
             {
-                int ret1 = 0;
-                ret1 = PullLastError();
-                MessageBox.Show("Connect device Failed! The error id is: " + ret1);
+                ret = PullLastError();
+                MessageBox.Show("Connect device Failed! The error id is: " + ret);
             }
             Application.DoEvents();
         }
@@ -1179,7 +1167,7 @@ namespace PT100
             // Only routelog and transaction are deleted; route tags, users and templates stay on
             // the device. As with the full clear, only the last call's result decides the message.
             int ret;
-            string Tablename = "routetag";
+            string Tablename;
             string FileName = "*";
             string Filter = "";
 
